@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using Java.IO;
+using Java.Net;
+namespace NetworkScanner.Droid
+{
+    using System.Threading.Tasks;
+    using NetworkScanner.Interfaces;
+    using NetworkScanner.Interfaces.DependencyModels;
+    using IpHostEntry = NetworkScanner.Interfaces.DependencyModels.IpHostEntry;
+
+    /// <summary>
+    /// Android implementation of INetworkManager, resolving hosts through System.Net.Dns and
+    /// Java.Net.InetAddress.
+    /// </summary>
+    public class NetworkManager : INetworkManager
+    {
+        public IpHostEntry GetCurrentHost()
+        {
+            var hostName = System.Net.Dns.GetHostName();
+            // The local host name is resolved again so the entry carries its aliases and address,
+            // not just the name.
+            var host = this.GetHostByAddress(hostName);
+            return host;
+        }
+
+        public IpHostEntry GetHostByAddress(string address)
+        {
+            var entry = System.Net.Dns.GetHostEntry(address);
+            var host = this.ToDependencyModel(entry);
+            return host;
+        }
+
+        public async Task<IpHostEntry> GetInetAddressInfo(string strAddress)
+        {
+            // The lookup runs on a worker thread because InetAddress.GetByName may block on the
+            // network.
+            return await Task.Run(async () =>
+            {
+                try
+                {
+                    var address = InetAddress.GetByName(strAddress);
+                    var host = await this.GetInetAddressInfo(address);
+                    return host;
+                }
+                catch (Exception exception)
+                {
+                    // Any failure, including an unresolvable name, is rethrown wrapped, with the
+                    // original as the inner exception.
+                    throw new Exception("An exception occurred whle trying to get the InetAddresInfo from a string address.", exception);
+                }
+            });
+        }
+
+#pragma warning disable CS1998
+        /// <summary>
+        /// Nothing here is awaited, so the method runs synchronously; CS1998 is silenced to keep
+        /// the Task signature.
+        /// </summary>
+        public async Task<IpHostEntry> GetInetAddressInfo(InetAddress address)
+        {
+            try
+            {
+                var value = new IpHostEntry
+                {
+                    Address = address.HostAddress,
+                    HostName = address.CanonicalHostName
+                };
+
+                return value;
+            }
+            catch (Exception exception)
+            {
+                throw new Exception("An exception occurred while trying to get an InetAddress information.", exception);
+            }
+        }
+#pragma warning restore CS1998
+
+        private IpHostEntry ToDependencyModel(System.Net.IPHostEntry entry)
+        {
+            var value = new IpHostEntry
+            {
+                Address = entry.AddressList.Select(i => i.ToString()).FirstOrDefault(),
+                Aliases = entry.Aliases,
+                HostName = entry.HostName,
+            };
+
+            return value;
+        }
+
+        private string ExecuteCmd(string cmd, bool sudo)
+        {
+            try
+            {
+                Java.Lang.Process p;
+                if (!sudo)
+                {
+                    p = Java.Lang.Runtime.GetRuntime().Exec(cmd);
+                }
+                else
+                {
+                    // With sudo the command runs through "su -c", which needs a rooted device.
+                    string[] su = {"su", "-c", cmd};
+                    p = Java.Lang.Runtime.GetRuntime().Exec(su);
+                }
+                var br = new BufferedReader(new InputStreamReader(p.InputStream));
+                string line;
+                string reply = "";
+                // Output is read until the stream ends, so this blocks until the process closes
+                // stdout.
+                while ((line = br.ReadLine()) != null)
+                {
+                    reply = reply + line + "\n";
+                }
+                p.Destroy();
+                return reply;
+            }
+            catch (Java.Lang.Exception)
+            {
+            }
+            return "";
+        }
+    }
+}
