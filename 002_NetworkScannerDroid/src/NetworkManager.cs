@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Java.IO;
 using Java.Net;
+[assembly: Xamarin.Forms.Dependency(typeof(NetworkScanner.Droid.NetworkManager))]
 namespace NetworkScanner.Droid
 {
     using System.Threading.Tasks;
