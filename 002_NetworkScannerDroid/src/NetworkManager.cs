@@ -107,19 +107,26 @@ namespace NetworkScanner.Droid
                 var br = new BufferedReader(new InputStreamReader(p.InputStream));
                 string line;
                 string reply = "";
-                // Output is read until the stream ends, so this blocks until the process closes
-                // stdout.
-                while ((line = br.ReadLine()) != null)
+                try
                 {
-                    reply = reply + line + "\n";
+                    // Output is read until the stream ends, so this blocks until the process closes
+                    // stdout.
+                    while ((line = br.ReadLine()) != null)
+                    {
+                        reply = reply + line + "\n";
+                    }
                 }
-                p.Destroy();
+                finally
+                {
+                    br.Close();
+                    p.Destroy();
+                }
                 return reply;
             }
-            catch (Java.Lang.Exception)
+            catch (Java.Lang.Exception exception)
             {
+                throw new Exception("An exception occurred while trying to execute a command.", exception);
             }
-            return "";
         }
     }
 }

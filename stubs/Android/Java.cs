@@ -92,5 +92,7 @@ namespace Java.IO
 		}
 
 		public string ReadLine() => reader.ReadLine();
+
+		public void Close() => reader.Dispose();
 	}
 }
