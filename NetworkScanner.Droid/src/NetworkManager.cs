@@ -21,15 +21,13 @@ namespace NetworkScanner.Droid
             var hostName = System.Net.Dns.GetHostName();
             // The local host name is resolved again so the entry carries its aliases and address,
             // not just the name.
-            var host = this.GetHostByAddress(hostName);
-            return host;
+            return this.GetHostByAddress(hostName);
         }
 
         public IpHostEntry GetHostByAddress(string address)
         {
             var entry = System.Net.Dns.GetHostEntry(address);
-            var host = this.ToDependencyModel(entry);
-            return host;
+            return this.ToDependencyModel(entry);
         }
 
         public async Task<IpHostEntry> GetInetAddressInfo(string strAddress)
@@ -41,8 +39,7 @@ namespace NetworkScanner.Droid
                 try
                 {
                     var address = InetAddress.GetByName(strAddress);
-                    var host = await this.GetInetAddressInfo(address);
-                    return host;
+                    return await this.GetInetAddressInfo(address);
                 }
                 catch (Exception exception)
                 {
@@ -62,13 +59,11 @@ namespace NetworkScanner.Droid
         {
             try
             {
-                var value = new IpHostEntry
+                return new IpHostEntry
                 {
                     Address = address.HostAddress,
                     HostName = address.CanonicalHostName
                 };
-
-                return value;
             }
             catch (Exception exception)
             {
@@ -79,14 +74,12 @@ namespace NetworkScanner.Droid
 
         private IpHostEntry ToDependencyModel(System.Net.IPHostEntry entry)
         {
-            var value = new IpHostEntry
+            return new IpHostEntry
             {
                 Address = entry.AddressList.Select(i => i.ToString()).FirstOrDefault(),
                 Aliases = entry.Aliases,
                 HostName = entry.HostName,
             };
-
-            return value;
         }
 
         private string ExecuteCmd(string cmd, bool sudo)
